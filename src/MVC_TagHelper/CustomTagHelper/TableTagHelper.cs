@@ -1,4 +1,4 @@
-using Microsoft.AspNet.Razor.TagHelpers;
+using Microsoft.AspNetCore.Razor.TagHelpers;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +19,7 @@ namespace MVC_TagHelper.CustomTagHelper
 
 
         [HtmlAttributeName("source-model")]
-        public Microsoft.AspNet.Mvc.Rendering.ModelExpression DataModel { get; set; }
+        public Microsoft.AspNetCore.Mvc.ViewFeatures.ModelExpression DataModel { get; set; }
 
         public async override Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
